@@ -60,6 +60,9 @@ namespace ORiN2.DummyBase
                 // The form must be stored before _initEvent is set, because FinalConnect reads it
                 // right after WaitOne returns.
                 _refMap[GetType()].Form = mainWnd;
+                // The handle is created here, on the UI thread, so FinalDisconnect can Invoke on
+                // the form even before Application.Run has shown it.
+                IntPtr handle = mainWnd.Handle;
 
                 _initException = null;
                 _initEvent.Set();
