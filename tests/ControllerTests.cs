@@ -12,11 +12,20 @@ namespace ORiN2.DummyBase.Tests
 {
     public class ControllerTests
     {
+        /// <summary>
+        /// A new controller connected through the stand-in engine, as a host would.
+        /// </summary>
+        private static T Connected<T>(string name) where T : DummyProvControllerBase, new()
+        {
+            var ctrl = new T();
+            ctrl.Connect(name, "");
+            return ctrl;
+        }
+
         [Fact]
         public void ConnectedControllerReadsStatusVariablesFromItsPanel()
         {
-            var ctrl = new DummyProvControllerBase();
-            ctrl.Connect("ctrl", "");
+            var ctrl = Connected<DummyProvControllerBase>("ctrl");
             Assert.Equal(0, ctrl.AddVariable("@ERROR_CODE").Value);
             Assert.Equal(true, ctrl.AddVariable("@NORMAL_STATUS").Value);
             ctrl.Disconnect();
@@ -25,10 +34,8 @@ namespace ORiN2.DummyBase.Tests
         [Fact]
         public void ConnectionsOfOneKeyShareOneWindowBuiltFromThePanel()
         {
-            var first = new TitledController();
-            var second = new TitledController();
-            first.Connect("first", "");
-            second.Connect("second", "");
+            var first = Connected<TitledController>("first");
+            var second = Connected<TitledController>("second");
             var panel = (TitledPanel)first.GetDevicePanel();
             Assert.Same(panel, second.GetDevicePanel());
             Form form = panel.FindForm();
@@ -71,10 +78,8 @@ namespace ORiN2.DummyBase.Tests
         [Fact]
         public void LastDisconnectClosesTheWindowAndTheNextConnectOpensANewOne()
         {
-            var first = new TitledController();
-            var second = new TitledController();
-            first.Connect("first", "");
-            second.Connect("second", "");
+            var first = Connected<TitledController>("first");
+            var second = Connected<TitledController>("second");
             var panel = (TitledPanel)first.GetDevicePanel();
             Form form = panel.FindForm();
 
@@ -96,10 +101,8 @@ namespace ORiN2.DummyBase.Tests
         [Fact]
         public void StatusVariablesFollowThePanelSharedByEveryConnection()
         {
-            var first = new DummyProvControllerBase();
-            var second = new DummyProvControllerBase();
-            first.Connect("first", "");
-            second.Connect("second", "");
+            var first = Connected<DummyProvControllerBase>("first");
+            var second = Connected<DummyProvControllerBase>("second");
             Assert.Equal(new[] { "@CURRENT_DATETIME", "@NORMAL_STATUS", "@BUSY_STATUS", "@ERROR_CODE", "@RANDOM" }, first.get_VariableNames(""));
 
             DummyDeviceBasePanel panel = first.GetDevicePanel();
@@ -125,10 +128,8 @@ namespace ORiN2.DummyBase.Tests
         [Fact]
         public void PanelMessageReachesEveryConnectedController()
         {
-            var first = new TitledController();
-            var second = new TitledController();
-            first.Connect("first", "");
-            second.Connect("second", "");
+            var first = Connected<TitledController>("first");
+            var second = Connected<TitledController>("second");
             var msg = new DummyProvMessageBase();
             var received = new List<string>();
             first.OnMessage += (m, option) => { Assert.Same(msg, m); received.Add("first " + option); };
@@ -148,8 +149,7 @@ namespace ORiN2.DummyBase.Tests
         [Fact]
         public void UserCannotCloseTheDeviceWindowAndItTakesOnePanel()
         {
-            var ctrl = new DummyProvControllerBase();
-            ctrl.Connect("ctrl", "");
+            var ctrl = Connected<DummyProvControllerBase>("ctrl");
             var form = (DummyDeviceForm)ctrl.GetDevicePanel().FindForm();
             form.Invoke(new MethodInvoker(form.Close));
             // Without a window manager Mono cannot minimize, so only the cancelled close is seen.
