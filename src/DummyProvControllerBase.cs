@@ -53,6 +53,7 @@ namespace ORiN2.DummyBase
         /// </summary>
         private void AppThread()
         {
+            bool started = false;
             try
             {
                 DummyDeviceForm mainWnd = new DummyDeviceForm();
@@ -66,12 +67,17 @@ namespace ORiN2.DummyBase
 
                 _initException = null;
                 _initEvent.Set();
+                started = true;
                 Application.EnableVisualStyles();
                 Application.Run(_refMap[GetType()].Form);
             }
             catch (Exception e)
             {
-                // Handed back to FinalConnect, which rethrows it on the connecting thread.
+                // Handed back to FinalConnect, which rethrows it on the connecting thread. Once the
+                // event is set FinalConnect has returned and disposed it, so an exception from the
+                // message loop only ends this thread.
+                if (started)
+                    return;
                 _initException = e;
                 _initEvent.Set();
             }
