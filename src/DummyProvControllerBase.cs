@@ -74,7 +74,7 @@ namespace ORiN2.DummyBase
             catch (Exception e)
             {
                 // Handed back to FinalConnect, which rethrows it on the connecting thread. Once the
-                // event is set FinalConnect has returned and disposed it, so an exception from the
+                // event is set FinalConnect goes on and disposes it, so an exception from the
                 // message loop only ends this thread.
                 if (started)
                     return;
