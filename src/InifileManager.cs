@@ -25,7 +25,7 @@ namespace ORiN2.DummyBase
         /// <summary>
         /// セクション名検出用の正規表現
         /// </summary>
-        private static readonly Regex SECTIOIN_PATTERN = new Regex(@"^\[(.*)\]$");
+        private static readonly Regex SECTION_PATTERN = new Regex(@"^\[(.*)\]$");
 
         /// <summary>
         /// コンストラクタ
@@ -58,7 +58,7 @@ namespace ORiN2.DummyBase
                 while ((line = sr.ReadLine()) != null)
                 {
                     //セクションの確認
-                    Match m = SECTIOIN_PATTERN.Match(line);
+                    Match m = SECTION_PATTERN.Match(line);
 
                     // The header must fill the whole line; a line with spaces around the brackets
                     // is treated as a key line instead.
