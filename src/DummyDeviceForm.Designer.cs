@@ -83,7 +83,7 @@ namespace ORiN2.DummyBase
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Name = "DummyDeviceForm";
             this.Text = "DummyDeviceBaseForm";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.DummyDeviceBaseForm_FormClosing);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.DummyDeviceForm_FormClosing);
             this.Shown += new System.EventHandler(this.DummyDeviceForm_Shown);
             this.pnlHeader.ResumeLayout(false);
             this.panel1.ResumeLayout(false);

@@ -58,7 +58,7 @@ namespace ORiN2.DummyBase
         /// The user cannot close the window; it only minimizes. It is disposed solely from the
         /// controller side when the last connection goes.
         /// </summary>
-        private void DummyDeviceBaseForm_FormClosing(object sender, FormClosingEventArgs e)
+        private void DummyDeviceForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             e.Cancel = true;
             WindowState = FormWindowState.Minimized;
