@@ -135,8 +135,7 @@ namespace ORiN2.DummyBase
         public DirectoryInfo GetWorkingDirectory()
         {
             // Returns the directory of the assembly that called this method, not of this one.
-            DirectoryInfo binDir = new FileInfo(Assembly.GetCallingAssembly().Location).Directory;
-            return binDir;
+            return new FileInfo(Assembly.GetCallingAssembly().Location).Directory;
         }
         #endregion
     }
